@@ -1,0 +1,13 @@
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// The sign matches Direction: -1 disables after reverse, 1 after forward, and 0 never
+	/// disables.
+	/// </summary>
+	public enum DisableCondition
+	{
+		DisableAfterReverse	= -1,
+		DoNotDisable		=  0,
+		DisableAfterForward	=  1,
+	}
+}
