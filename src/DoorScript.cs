@@ -56,9 +56,8 @@ public class DoorScript : MonoBehaviour
 
     }
     /// <summary>
-    /// The two runs of blocks are sequential ifs, not else-ifs. Only the first run sets its flag to
-    /// true, so a door it handles also meets the second run's condition in the same call and plays
-    /// both sound and clip twice; a door whose flag was true skips the first run and toggles once.
+    /// A door handled by the first run of blocks returns at once, so each call toggles the chosen
+    /// door once: sound and clip play a single time.
     /// </summary>
     public void DoorOpen()
     {
@@ -73,6 +72,7 @@ public class DoorScript : MonoBehaviour
             Door9.GetComponent<Animator>().Play("DoorClose");
             isclose9 = true;
             DoorBtn.SetActive(false);
+            return;
 
         }
         if (GameManager.Instance.Door == 16 && isclose16 == false)
@@ -82,6 +82,7 @@ public class DoorScript : MonoBehaviour
             Door16.GetComponent<Animator>().Play("DoorClose");
             isclose16 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 17 && isclose17 == false)
         {
@@ -90,6 +91,7 @@ public class DoorScript : MonoBehaviour
             Door17.GetComponent<Animator>().Play("DoorClose");
             isclose17 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         // Door 18 plays its clips the other way round from the rest: "DoorOpen" here where the
         // others play "DoorClose", and "DoorClose" in its second block.
@@ -100,6 +102,7 @@ public class DoorScript : MonoBehaviour
             Door18.GetComponent<Animator>().Play("DoorOpen");
             isclose18 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 19 && isclose19 == false)
         {
@@ -108,6 +111,7 @@ public class DoorScript : MonoBehaviour
             Door19.GetComponent<Animator>().Play("DoorClose");
             isclose19 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 21 && isclose21 == false)
         {
@@ -116,6 +120,7 @@ public class DoorScript : MonoBehaviour
             Door21.GetComponent<Animator>().Play("DoorClose");
             isclose21 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 22 && isclose22 == false)
         {
@@ -124,6 +129,7 @@ public class DoorScript : MonoBehaviour
             Door22.GetComponent<Animator>().Play("DoorClose");
             isclose22 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 23 && isclose23 == false)
         {
@@ -132,6 +138,7 @@ public class DoorScript : MonoBehaviour
             Door23.GetComponent<Animator>().Play("DoorClose");
             isclose23 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 35 && isclose35 == false)
         {
@@ -140,6 +147,7 @@ public class DoorScript : MonoBehaviour
             Door35.GetComponent<Animator>().Play("DoorClose");
             isclose35 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 25 && isclose25 == false)
         {
@@ -148,6 +156,7 @@ public class DoorScript : MonoBehaviour
             Door25.GetComponent<Animator>().Play("DoorClose");
             isclose25 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 26 && isclose26 == false)
         {
@@ -156,6 +165,7 @@ public class DoorScript : MonoBehaviour
             Door26.GetComponent<Animator>().Play("DoorClose");
             isclose26 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 10 && isclose10 == false)
         {
@@ -164,6 +174,7 @@ public class DoorScript : MonoBehaviour
             Door10.GetComponent<Animator>().Play("DoorClose");
             isclose10 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 11 && isclose11 == false)
         {
@@ -172,6 +183,7 @@ public class DoorScript : MonoBehaviour
             Door11.GetComponent<Animator>().Play("DoorClose");
             isclose11 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 8 && isclose8 == false)
         {
@@ -180,6 +192,7 @@ public class DoorScript : MonoBehaviour
             Door8.GetComponent<Animator>().Play("DoorClose");
             isclose8 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 31 && isclose31 == false)
         {
@@ -188,6 +201,7 @@ public class DoorScript : MonoBehaviour
             Door31.GetComponent<Animator>().Play("DoorClose");
             isclose31 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 30 && isclose30 == false)
         {
@@ -196,6 +210,7 @@ public class DoorScript : MonoBehaviour
             Door30.GetComponent<Animator>().Play("DoorClose");
             isclose30 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 34 && isclose34 == false)
         {
@@ -204,6 +219,7 @@ public class DoorScript : MonoBehaviour
             Door34.GetComponent<Animator>().Play("DoorClose");
             isclose34 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 27 && isclose27 == false)
         {
@@ -212,6 +228,7 @@ public class DoorScript : MonoBehaviour
             Door27.GetComponent<Animator>().Play("DoorClose");
             isclose27 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 12 && isclose12 == false)
         {
@@ -220,6 +237,7 @@ public class DoorScript : MonoBehaviour
             Door12.GetComponent<Animator>().Play("DoorClose");
             isclose12 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 13 && isclose13 == false)
         {
@@ -228,6 +246,7 @@ public class DoorScript : MonoBehaviour
             Door13.GetComponent<Animator>().Play("DoorClose");
             isclose13 = true;
             DoorBtn.SetActive(false);
+            return;
         }
         if (GameManager.Instance.Door == 20 && isclose20 == false)
         {
@@ -236,10 +255,10 @@ public class DoorScript : MonoBehaviour
             Door20.GetComponent<Animator>().Play("DoorClose");
             isclose20 = true;
             DoorBtn.SetActive(false);
+            return;
         }
 
-        // The second run handles doors whose flag is true and marks them open. It checks the flag
-        // after the first run may have changed it.
+        // The second run handles doors whose flag is true and marks them open.
         if (GameManager.Instance.Door == 9 && isclose9 == true)
         {
             print("Khul Ja");

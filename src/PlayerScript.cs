@@ -292,7 +292,7 @@ public class PlayerScript : MonoBehaviour {
 		}
 		if(trig.gameObject.tag == "D10")
 		{
-			GameManager.Instance.Door = 10;
+			GameManager.Instance.Door = 0;
 			DoorBtn.SetActive(false);
 		}
 		if(trig.gameObject.tag == "D11")
