@@ -47,8 +47,7 @@ namespace GoogleMobileAds.Api
 
 		public void Show()
 		{
-			if (loaded)
-				Console.WriteLine("ad: interstitial");
+			Console.WriteLine("ad: interstitial");
 			loaded = false;
 		}
 	}
