@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class GameStates : MonoBehaviour {
 
 	public GameObject LevelCompPanel,LevelFailPanel;
-	int counter1,counter2;
+	int completeCounter,failCounter;
 	bool isShow;
 	public GameObject powerUpPrefab;
 
@@ -47,9 +47,9 @@ public class GameStates : MonoBehaviour {
 		powerUpPrefab.SetActive(false);
 		
 		
-		// counter2 keeps the fail panel and vibration from repeating if LevelFail is called more
-		// than once.
-		if (counter2 == 0)
+		// failCounter keeps the fail panel and vibration from repeating if LevelFail is called
+		// more than once.
+		if (failCounter == 0)
 		{
 
 			
@@ -59,14 +59,14 @@ public class GameStates : MonoBehaviour {
 			Handheld.Vibrate ();
 
 		}
-		counter2 = 1;
+		failCounter = 1;
 
 		
 	}
 	
 	/// <summary>
-	/// Waits 2 s on scaled time before freezing, so the completion moment stays visible. counter1
-	/// allows a single save and vibration.
+	/// Waits 2 s on scaled time before freezing, so the completion moment stays visible.
+	/// completeCounter allows a single save and vibration.
 	/// </summary>
 	IEnumerator Waittocomplete() {
 		
@@ -79,7 +79,7 @@ public class GameStates : MonoBehaviour {
 		LevelCompPanel.SetActive (true);
 		
 		
-		if (counter1 == 0)
+		if (completeCounter == 0)
 		{
 			Handheld.Vibrate ();
 			// "opl" holds the highest completed scene build index. Level10 is excluded and the
@@ -93,7 +93,7 @@ public class GameStates : MonoBehaviour {
 				
 				
 			}
-			counter1 =1 ;
+			completeCounter =1 ;
 		}
 		
 	}

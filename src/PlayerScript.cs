@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class PlayerScript : MonoBehaviour {
 	
-	private int counter1;
+	private int failCounter;
 	public float CaughtDistance;
 	public Transform Neighbour;
 	public GameObject PlayerCam;
@@ -72,11 +72,11 @@ public class PlayerScript : MonoBehaviour {
 	/// </summary>
 	IEnumerator waitforfail()
 	{  
-		// counter1 is set before the first yield, so a second start of this coroutine does
+		// failCounter is set before the first yield, so a second start of this coroutine does
 		// nothing.
-		if(counter1 == 0)
+		if(failCounter == 0)
 		{
-		counter1 = 1;
+		failCounter = 1;
 		isfail = false;
 		FailSound.SetActive(true);
 		GameObject.Find("GamePlay").GetComponent<AudioSource>().Stop();
