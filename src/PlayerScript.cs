@@ -120,7 +120,7 @@ public class PlayerScript : MonoBehaviour {
 		if(trig.gameObject.tag == "TargetL10")
 		{
 			print("Sahi Ha");
-			StartCoroutine(waittocomplete2());
+			StartCoroutine(waittocompleteL10());
 		}
 		if(trig.gameObject.tag == "D9")
 		{
@@ -362,7 +362,7 @@ public class PlayerScript : MonoBehaviour {
 	/// <summary>
 	/// Same 1 s + 1 s timing as waittocomplete, with the camera switched to L10Cam first.
 	/// </summary>
-	IEnumerator waittocomplete2()
+	IEnumerator waittocompleteL10()
 	{
 			Particles.SetActive(true);
 			GetComponent<Rigidbody>().isKinematic = true;
