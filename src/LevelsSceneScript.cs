@@ -26,11 +26,11 @@ public class LevelsSceneScript : MonoBehaviour {
 
 		// opl defaults to 0 when unset, so index 0 is always unlocked. With opl = 3, buttons 0 to
 		// 3 are unlocked.
-		int length = PlayerPrefs.GetInt ("opl");
+		int lastUnlocked = PlayerPrefs.GetInt ("opl");
 		
-		// The loop runs up to and including length, so levels needs at least opl + 1 entries, or
-		// the indexing throws.
-		for (int i=0;i<=length;i++) {
+		// The loop runs up to and including lastUnlocked, so levels needs at least opl + 1 entries,
+		// or the indexing throws.
+		for (int i=0;i<=lastUnlocked;i++) {
 			
 			levels[i].GetComponent<Button>().interactable=true;
 			levels[i].GetComponent<Animator>().enabled=true;
