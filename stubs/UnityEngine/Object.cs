@@ -115,17 +115,17 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation;
-		Transform up;
+		Transform parentTransform;
 		readonly List<Transform> children = new List<Transform>();
 
 		public Transform parent
 		{
-			get { return up; }
+			get { return parentTransform; }
 			set
 			{
-				up?.children.Remove(this);
-				up = value;
-				up?.children.Add(this);
+				parentTransform?.children.Remove(this);
+				parentTransform = value;
+				parentTransform?.children.Add(this);
 			}
 		}
 
